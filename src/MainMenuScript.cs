@@ -1,0 +1,159 @@
+using UnityEngine;
+using UnityEngine.UI;
+using GssAdSdk;
+using ChartboostSDK;
+
+
+/// <summary>
+/// The network callbacks below initialise TenlogixAds with the returned data, or with null on
+/// failure.
+/// </summary>
+public class MainMenuScript : GSSNetworkHandlerDelegate
+{
+
+	public GameObject character;
+
+ audioPlay MSState;
+
+	void Awake()
+	{
+		
+	}
+
+	void Start () 
+	{
+
+
+		initializeSDK ();
+
+		MSState = GameObject.Find ("ClipSound").GetComponent<audioPlay> ();
+
+		InvokeRepeating ("ToggleEyes", 1f, 1f);
+callAds ();
+	}
+
+	static void ChartboostAdCached(CBLocation arg0)
+	{
+
+		Debug.Log ("ChartBoost  S1 Cache");
+	}
+
+	static void ChartboostAdFailedToLoad(CBLocation arg0, CBImpressionError error)
+	{
+		Debug.Log ("ChartBoost Failed");
+
+		// When Chartboost fails to load, a Heyzap interstitial is shown instead.
+		HZInterstitialAd.show ("default");
+	}
+
+
+	void ToggleEyes()
+	{
+		// The character's image alternates with its first child's image once per second to make it
+		// blink.
+		if (character.GetComponent<Image> ().enabled == true) {
+
+			character.GetComponent<Image> ().enabled = false;
+			character.transform.GetChild (0).GetComponent<Image> ().enabled = true;
+
+		} else {
+
+			character.GetComponent<Image> ().enabled = true;
+			character.transform.GetChild (0).GetComponent<Image> ().enabled = false;
+		}
+
+	}
+
+	// Update is called once per frame
+	void Update () 
+	{
+
+	
+	}
+
+	public void PrivacyClicked()
+	{
+		Application.OpenURL ("http://games.example/privacy.html");
+	}
+
+	public void playButtonClick()
+	{ 
+
+		MSState.audioClipSound (13, 0);
+		Application.LoadLevel("LevelSelection");
+	}
+
+	public void HeyzApShow()
+	{
+	}
+
+	public void MoreApps()
+	{
+		MSState.audioClipSound (13, 0);
+		Application.OpenURL(AdNetworkID_Android.MORE_APPS_URL);
+
+
+	}
+
+	public void RateApp()
+	{
+		MSState.audioClipSound (13, 0);
+		Application.OpenURL(AdNetworkID_Android.RateApp_URL);
+
+	}
+	/////////////////////////////GSS SDK INTEGRATION CALLBACKS
+	public override void NetworkCallFailure(string errorMsg)
+	{
+		// Failure still initialises the ad SDK, with null data.
+		TenlogixAds.init(null);
+	}
+
+	public override void NetworkCallSuccess(string data)
+	{
+		TenlogixAds.init(data);
+	}
+
+	void OnApplicationQuit()
+	{
+		TenlogixAds.onApplicationQuit();
+	}
+	void onApplicationPause(bool isPaused)
+	{}
+
+	void onApplicationResume(bool isPaused)
+	{}
+	void initializeSDK(){
+
+		if (!TenlogixAds.tenlogixAdsSdk_initialized) {
+
+		}
+	}
+
+	void callAds()
+	{
+		// Polls every second, caching a Chartboost interstitial until one is ready.
+		InvokeRepeating ("callChartAds", 0.1f, 1f);
+	}
+
+	void callChartAds()
+	{
+		if(Chartboost.hasInterstitial(CBLocation.Default))
+		{
+			Chartboost.showInterstitial(CBLocation.Default);	
+
+			print ("Chart");
+		
+			// After one interstitial is shown, polling stops for this menu instance.
+			CancelInvoke ("callChartAds");
+
+		}
+		else
+		{
+		
+		Chartboost.cacheInterstitial(CBLocation.Default);
+
+		}
+		
+	}
+
+}
