@@ -17,7 +17,8 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
 	void Awake()
 	{
-		
+		Chartboost.didCacheInterstitial += ChartboostAdCached;
+		Chartboost.didFailToLoadInterstitial += ChartboostAdFailedToLoad;
 	}
 
 	void Start () 
@@ -85,6 +86,7 @@ callAds ();
 
 	public void HeyzApShow()
 	{
+		HZInterstitialAd.show ("default");
 	}
 
 	public void MoreApps()
@@ -125,7 +127,7 @@ callAds ();
 	void initializeSDK(){
 
 		if (!TenlogixAds.tenlogixAdsSdk_initialized) {
-
+			GSSNetworkHandler.makeNetworkCall (this);
 		}
 	}
 

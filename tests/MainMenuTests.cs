@@ -1,3 +1,4 @@
+using ChartboostSDK;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -43,5 +44,46 @@ public class MainMenuTests
 		Assert.Equal (new[] { "url http://games.example/privacy.html", "url " + AdNetworkID_Android.MORE_APPS_URL, "url " + AdNetworkID_Android.RateApp_URL },
 			Engine.Log.FindAll (l => l.StartsWith ("url ")));
 		Assert.Equal (2, Count (Sound (13)));
+	}
+
+	[Fact]
+	public void WithNoAdEachPollCachesAndHeyzapShowsInstead ()
+	{
+		Player.Wait (2.2f);
+		Assert.Equal (3, Count ("ad Chartboost cache Default"));
+		Assert.Equal (3, Count ("ad Heyzap show default"));
+		Assert.Equal (0, Count ("ad Chartboost show Default"));
+		Player.Script<MainMenuScript> ().HeyzApShow ();
+		Assert.Equal (4, Count ("ad Heyzap show default"));
+	}
+
+	[Fact]
+	public void AnAvailableChartboostAdIsShownOnceAndPollingStops ()
+	{
+		Chartboost.adAvailable = true;
+		Player.Wait (3);
+		Assert.Equal (1, Count ("ad Chartboost cache Default"));
+		Assert.Equal (1, Count ("ad Chartboost show Default"));
+		Assert.Equal (0, Count ("ad Heyzap show default"));
+	}
+
+	[Fact]
+	public void AdSettingsCallInitialisesTenlogixOnce ()
+	{
+		Assert.Equal (1, Count ("ad GSS network call"));
+		Assert.Equal (1, Count ("ad TenlogixAds init null"));
+		Player.Script<MainMenuScript> ().playButtonClick ();
+		Player.Wait (0.1f);
+		Player.Script<LevelSelectScript> ().HomeBtn ();
+		Player.Wait (0.1f);
+		Assert.Equal (0, Application.loadedLevel);
+		Assert.Equal (1, Count ("ad GSS network call"));
+	}
+
+	[Fact]
+	public void QuitReachesTenlogix ()
+	{
+		Engine.Quit ();
+		Assert.Equal (1, Count ("ad TenlogixAds onApplicationQuit"));
 	}
 }

@@ -19,6 +19,15 @@ static class TestGame
 		Engine.Step ();
 	}
 
+	/// <summary>A fresh game with one scene that the test builds, as a scene would, loaded.</summary>
+	public static void Build (System.Action build)
+	{
+		Engine.Reset ();
+		Engine.Scenes.Clear ();
+		Engine.Scenes.Add (("Test", build));
+		Engine.LoadLevel (0);
+	}
+
 	public static GameObject Find (string name) { return GameObject.Find (name); }
 
 	public static bool Shown (string name) { return Find (name).GetComponent<Image> ().enabled; }
