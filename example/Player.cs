@@ -12,6 +12,30 @@ public static class Player
 		return Engine.Objects ().Select (g => g.GetComponent<T> ()).FirstOrDefault (c => c != null);
 	}
 
+	/// <summary>
+	/// Drags a button: the finger goes down on it, moves to the spot (or to the middle of the
+	/// screen), where the tool that follows the finger touches the spot's collider, and lets go.
+	/// </summary>
+	public static void Drag (string button, string tool = null, string spot = null)
+	{
+		TouchTools touch = Script<TouchTools> ();
+		RectTransform image = GameObject.Find (button).GetComponent<RectTransform> ();
+		touch.BeginDrag (image);
+		GameObject target = spot == null ? null : GameObject.Find (spot);
+		Input.mousePosition = target ? Camera.main.WorldToScreenPoint (target.transform.position) : new Vector3 (Screen.width / 2f, Screen.height / 2f, 0);
+		touch.Drag (image);
+		Engine.Step ();
+		if (target) Engine.Trigger (GameObject.Find (tool ?? button), target);
+		touch.EndDrag (image);
+	}
+
+	/// <summary>Whether the named object's image is on screen.</summary>
+	public static bool Shown (string name)
+	{
+		GameObject go = GameObject.Find (name);
+		return go && go.GetComponent<UnityEngine.UI.Image> ().enabled;
+	}
+
 	public static void Wait (float seconds) { Engine.Advance (seconds); }
 
 	public static void Say (string what) { Console.WriteLine ("-- " + what); }

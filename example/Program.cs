@@ -3,6 +3,7 @@
 // the second character.
 using System;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static class Program
 {
@@ -14,6 +15,7 @@ public static class Program
 		Engine.LoadLevel (0);
 		MainMenu ();
 		LevelSelection (character);
+		Checkup ();
 	}
 
 	static void MainMenu ()
@@ -44,5 +46,72 @@ public static class Program
 		Player.Say ("Go with character " + StaticVariables.CharacterNo);
 		select.SelectLevel ();
 		Player.Wait (1.1f);
+	}
+
+	static void Checkup ()
+	{
+		Stethoscope ();
+		Thermometer ();
+		BloodPressure ();
+		Injection ();
+		ShirtOff ();
+		Light ();
+		Player.Say ("Next");
+		Player.Script<TouchTools> ().NextButton ();
+		Player.Wait (0.1f);
+	}
+
+	public static void Stethoscope ()
+	{
+		Player.Say ("checkup: the stethoscope on the heart");
+		Player.Drag ("SthethoscopeBtn", "SthetoscopeTool", "heartColl");
+		Player.Wait (4.5f);
+		Player.Say ("tick1 shown: " + Player.Shown ("tick1"));
+	}
+
+	public static void Thermometer ()
+	{
+		Player.Say ("the thermometer in the mouth");
+		Player.Drag ("ThermBtn", "ThermTool", "MouthColl");
+		Player.Wait (4.5f);
+		Player.Say ("tick2 shown: " + Player.Shown ("tick2"));
+	}
+
+	public static void BloodPressure ()
+	{
+		Player.Say ("blood pressure on the hand");
+		Player.Drag ("BpBtn", "BpTool", "handColl");
+		for (int i = 0; i < 3; i++) {
+			Player.Wait (0.1f);
+			Player.Say ("reading " + GameObject.Find ("Text1").GetComponent<Text> ().text + "/" + GameObject.Find ("Text2").GetComponent<Text> ().text);
+		}
+		Player.Wait (4.5f);
+		Player.Say ("tick3 shown: " + Player.Shown ("tick3"));
+	}
+
+	public static void Injection ()
+	{
+		Player.Say ("the injection on the hand, then a push of its plunger");
+		Player.Drag ("InjBtn", "InjTool", "handColl");
+		Player.Wait (1);
+		Player.Drag ("injhandle");
+		Player.Wait (4.5f);
+		Player.Say ("tick4 shown: " + Player.Shown ("tick4"));
+	}
+
+	public static void ShirtOff ()
+	{
+		Player.Say ("shirt off");
+		Player.Script<TouchTools> ().ShirtOffFunction ();
+		Player.Wait (1.2f);
+		Player.Say ("last shirt frame shown: " + Player.Shown ("shirt4") + ", light unlocked: " + (GameObject.Find ("LightTop").tag != "NotMove"));
+	}
+
+	public static void Light ()
+	{
+		Player.Say ("the light to the patient");
+		Player.Drag ("LightTop", "LightTop", "LightColl");
+		Player.Wait (0.5f);
+		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
 	}
 }

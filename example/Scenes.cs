@@ -13,6 +13,7 @@ public static partial class Scenes
 		Engine.Scenes.Clear ();
 		Engine.Scenes.Add (("MainMenu", MainMenu));
 		Engine.Scenes.Add (("LevelSelection", LevelSelection));
+		Engine.Scenes.Add (("Checkup", Checkup));
 	}
 
 	/// <summary>A UI object under the parent at a local position, with an Image shown or not.</summary>
