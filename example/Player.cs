@@ -29,6 +29,21 @@ public static class Player
 		touch.EndDrag (image);
 	}
 
+	/// <summary>Drags the named object in a stroke of events, a frame each, moving the finger by dy each time.</summary>
+	public static void Stroke (string name, int events, float dy)
+	{
+		TouchTools touch = Script<TouchTools> ();
+		RectTransform image = GameObject.Find (name).GetComponent<RectTransform> ();
+		touch.BeginDrag (image);
+		Input.mousePosition = Camera.main.WorldToScreenPoint (image.position);
+		for (int i = 0; i < events; i++) {
+			Input.mousePosition = Input.mousePosition + new Vector3 (0, dy, 0);
+			touch.Drag (image);
+			Engine.Step ();
+		}
+		touch.EndDrag (image);
+	}
+
 	/// <summary>Whether the named object's image is on screen.</summary>
 	public static bool Shown (string name)
 	{

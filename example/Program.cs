@@ -16,6 +16,7 @@ public static class Program
 		MainMenu ();
 		LevelSelection (character);
 		Checkup ();
+		Surgery (character);
 	}
 
 	static void MainMenu ()
@@ -112,6 +113,124 @@ public static class Program
 		Player.Say ("the light to the patient");
 		Player.Drag ("LightTop", "LightTop", "LightColl");
 		Player.Wait (0.5f);
+		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
+	}
+
+	static void Surgery (int character)
+	{
+		Cuts ();
+		PluckingTools ();
+		Germs ();
+		if (character == 0) {
+			Zoom ();
+			KnifeOnLiver ();
+			Pump ();
+			Cream ();
+		} else {
+			Clip ();
+			Gripper ();
+			NewLiver ();
+			Blood ();
+		}
+		Player.Say ("Next");
+		Player.Script<TouchTools> ().NextButton2 ();
+		Player.Wait (0.1f);
+	}
+
+	public static void Cuts ()
+	{
+		Player.Say ("surgery: the knife drawn down the three cuts");
+		Player.Stroke ("knife1", 700, -1);
+		Player.Say ("cuts done: " + StaticVariables.cut1Complete + " " + StaticVariables.cut2Complete + " " + StaticVariables.cut3Complete);
+	}
+
+	public static void PluckingTools ()
+	{
+		for (int i = 1; i <= 3; i++) {
+			Player.Say ("plucking tool " + i + " from the tray to its spot");
+			Player.Drag ("pluckingToolTray", "pluckingTool" + i, "pluckingColl" + i);
+			Player.Wait (1);
+		}
+		Player.Wait (1);
+		Player.Say ("germs shown: " + Player.Shown ("germ1") + " " + Player.Shown ("germ2"));
+	}
+
+	/// <summary>Picks the germ with the tweezer, then drops the tweezer on the tray that slid in.</summary>
+	public static void PickGerm (string tweezer, string germ, string tray)
+	{
+		Player.Say ("the tweezer picks " + germ + " and bins it on " + tray);
+		Player.Drag (tweezer, tweezer, germ);
+		Player.Wait (1.2f);
+		Player.Drag (tweezer, tweezer, tray);
+		Player.Wait (1.6f);
+	}
+
+	public static void Germs ()
+	{
+		PickGerm ("tweezerToolTray", "germ1", "GermsTray");
+		PickGerm ("tweezerToolTray", "germ2", "GermsTray");
+	}
+
+	public static void Zoom ()
+	{
+		Player.Say ("the zoom tool on the liver");
+		Player.Drag ("zoomingToolTray", "zoomingToolTray", "zoomColl");
+		Player.Wait (0.1f);
+		PickGerm ("tweezerToolOnZoom", "germ1Zoom", "GermsTray1");
+		PickGerm ("tweezerToolOnZoom", "germ2Zoom", "GermsTray1");
+		Player.Say ("zoom screen closed: " + !GameObject.Find ("secondScreen"));
+	}
+
+	public static void KnifeOnLiver ()
+	{
+		Player.Say ("the knife on the liver");
+		Player.Drag ("KnifeToolTray", "KnifeToolTray", "LiverColl");
+		Player.Wait (3.5f);
+	}
+
+	public static void Pump ()
+	{
+		Player.Say ("the pump on the liver");
+		Player.Drag ("pumpToolTray", "pump1", "PumpColl");
+		Player.Wait (2.5f);
+	}
+
+	public static void Cream ()
+	{
+		Player.Say ("the cream on the liver");
+		Player.Drag ("creamToolTray", "creamToolMove", "PumpColl");
+		Player.Wait (3.5f);
+		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
+	}
+
+	public static void Clip ()
+	{
+		Player.Say ("the clip on the liver");
+		Player.Drag ("ClipToolTray", "ClipToolTray", "ClipColl");
+		Player.Wait (0.5f);
+	}
+
+	public static void Gripper ()
+	{
+		Player.Say ("the gripper takes the liver to the tray");
+		Player.Drag ("GripperToolTray", "GripperToolTray", "Liver");
+		Player.Wait (1.2f);
+		Player.Drag ("GripperToolTray", "GripperToolTray", "LiverTray");
+		Player.Wait (3);
+	}
+
+	public static void NewLiver ()
+	{
+		Player.Say ("the new liver placed");
+		Player.Drag ("LiverWithOutBlood", "LiverWithOutBlood", "LiverWithoutColl");
+		Player.Wait (0.5f);
+	}
+
+	public static void Blood ()
+	{
+		Player.Say ("the blood bottle on the patient");
+		Player.Drag ("BloodBottleToolTray", "BloodBottleToolTray", "BloodColl");
+		Player.Wait (3.5f);
 		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
 	}
 }

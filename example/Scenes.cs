@@ -14,6 +14,8 @@ public static partial class Scenes
 		Engine.Scenes.Add (("MainMenu", MainMenu));
 		Engine.Scenes.Add (("LevelSelection", LevelSelection));
 		Engine.Scenes.Add (("Checkup", Checkup));
+		Engine.Scenes.Add (("SurgeryFirstCharacter", SurgeryFirstCharacter));
+		Engine.Scenes.Add (("SurgerySecondCharacter", SurgerySecondCharacter));
 	}
 
 	/// <summary>A UI object under the parent at a local position, with an Image shown or not.</summary>

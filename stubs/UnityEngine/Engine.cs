@@ -183,7 +183,12 @@ namespace UnityEngine
 
 		internal static void Resume (Coroutine c)
 		{
-			if (!c.routine.MoveNext ()) return;
+			try {
+				if (!c.routine.MoveNext ()) return;
+			} catch (Exception e) {
+				Fault (e, c.owner);
+				return;
+			}
 			c.due = now + (c.routine.Current is WaitForSeconds wait ? wait.seconds : 0);
 			c.frame = frame;
 			coroutines.Add (c);
@@ -201,7 +206,18 @@ namespace UnityEngine
 			}
 			if (method == null) return null;
 			object[] args = method.GetParameters ().Length == 0 ? null : new[] { value };
-			return method.Invoke (target, BindingFlags.DoNotWrapExceptions, null, args, null);
+			try {
+				return method.Invoke (target, BindingFlags.DoNotWrapExceptions, null, args, null);
+			} catch (Exception e) {
+				Fault (e, target);
+				return null;
+			}
+		}
+
+		/// <summary>As in Unity, an exception in a script's message or coroutine is logged and the game goes on.</summary>
+		static void Fault (Exception e, MonoBehaviour target)
+		{
+			Record ("error " + e.GetType ().Name + " in " + target.GetType ().Name + "." + e.TargetSite?.Name + " on " + target.name);
 		}
 
 		static bool Active (MonoBehaviour b) { return b && b.gameObject.activeInHierarchy; }

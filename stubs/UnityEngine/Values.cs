@@ -24,7 +24,7 @@ namespace UnityEngine
 			return (float) Math.Sqrt (d.x * d.x + d.y * d.y + d.z * d.z);
 		}
 
-		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { return a + (b - a) * Math.Clamp (t, 0, 1); }
+		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { return t >= 1 ? b : a + (b - a) * Math.Max (t, 0); }
 
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
 
