@@ -17,6 +17,9 @@ public static class Program
 		LevelSelection (character);
 		Checkup ();
 		Surgery (character);
+		Stitches ();
+		Bandages ();
+		Result ();
 	}
 
 	static void MainMenu ()
@@ -232,5 +235,34 @@ public static class Program
 		Player.Drag ("BloodBottleToolTray", "BloodBottleToolTray", "BloodColl");
 		Player.Wait (3.5f);
 		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
+	}
+
+	public static void Stitches ()
+	{
+		for (int cut = 1; cut <= 3; cut++)
+			for (int stitch = 1; stitch <= 4; stitch++) {
+				Player.Say ("the needle on stitch " + stitch + " of cut " + cut);
+				Player.Drag ("needle", "needle", "Stitch" + stitch + "Cut" + cut);
+				Player.Wait (1.8f);
+			}
+		Player.Say ("bandage tray unlocked: " + (GameObject.Find ("bandageTray").tag != "NotMove"));
+	}
+
+	public static void Bandages ()
+	{
+		for (int bandage = 1; bandage <= 7; bandage++) {
+			Player.Say ("the bandage tray on bandage " + bandage);
+			Player.Drag ("bandageTray", "bandageTray", "bandage" + bandage + "Coll");
+			Player.Wait (2.7f);
+		}
+	}
+
+	static void Result ()
+	{
+		Player.Say ("result: the character, bandaged: " + Player.Shown ("bandaged" + (StaticVariables.CharacterNo + 1)));
+		Player.Wait (3.5f);
+		Player.Say ("Home");
+		Player.Script<TouchTools> ().HomeBtn ();
+		Player.Wait (0.1f);
 	}
 }

@@ -16,6 +16,8 @@ public static partial class Scenes
 		Engine.Scenes.Add (("Checkup", Checkup));
 		Engine.Scenes.Add (("SurgeryFirstCharacter", SurgeryFirstCharacter));
 		Engine.Scenes.Add (("SurgerySecondCharacter", SurgerySecondCharacter));
+		Engine.Scenes.Add (("StitchesAndBandages", StitchesAndBandages));
+		Engine.Scenes.Add (("Result", Result));
 	}
 
 	/// <summary>A UI object under the parent at a local position, with an Image shown or not.</summary>
