@@ -29,6 +29,14 @@ public static class Player
 		touch.EndDrag (image);
 	}
 
+	/// <summary>Says what the player does, drags the button's tool onto the spot, and watches for the given seconds.</summary>
+	public static void Use (string what, string button, string tool, string spot, float seconds)
+	{
+		Say (what);
+		Drag (button, tool, spot);
+		Wait (seconds);
+	}
+
 	/// <summary>Drags the named object in a stroke of events, a frame each, moving the finger by dy each time.</summary>
 	public static void Stroke (string name, int events, float dy)
 	{

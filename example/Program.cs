@@ -67,17 +67,13 @@ public static class Program
 
 	public static void Stethoscope ()
 	{
-		Player.Say ("checkup: the stethoscope on the heart");
-		Player.Drag ("SthethoscopeBtn", "SthetoscopeTool", "heartColl");
-		Player.Wait (4.5f);
+		Player.Use ("checkup: the stethoscope on the heart", "SthethoscopeBtn", "SthetoscopeTool", "heartColl", 4.5f);
 		Player.Say ("tick1 shown: " + Player.Shown ("tick1"));
 	}
 
 	public static void Thermometer ()
 	{
-		Player.Say ("the thermometer in the mouth");
-		Player.Drag ("ThermBtn", "ThermTool", "MouthColl");
-		Player.Wait (4.5f);
+		Player.Use ("the thermometer in the mouth", "ThermBtn", "ThermTool", "MouthColl", 4.5f);
 		Player.Say ("tick2 shown: " + Player.Shown ("tick2"));
 	}
 
@@ -95,9 +91,7 @@ public static class Program
 
 	public static void Injection ()
 	{
-		Player.Say ("the injection on the hand, then a push of its plunger");
-		Player.Drag ("InjBtn", "InjTool", "handColl");
-		Player.Wait (1);
+		Player.Use ("the injection on the hand, then a push of its plunger", "InjBtn", "InjTool", "handColl", 1);
 		Player.Drag ("injhandle");
 		Player.Wait (4.5f);
 		Player.Say ("tick4 shown: " + Player.Shown ("tick4"));
@@ -113,9 +107,7 @@ public static class Program
 
 	public static void Light ()
 	{
-		Player.Say ("the light to the patient");
-		Player.Drag ("LightTop", "LightTop", "LightColl");
-		Player.Wait (0.5f);
+		Player.Use ("the light to the patient", "LightTop", "LightTop", "LightColl", 0.5f);
 		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
 	}
 
@@ -176,9 +168,7 @@ public static class Program
 
 	public static void Zoom ()
 	{
-		Player.Say ("the zoom tool on the liver");
-		Player.Drag ("zoomingToolTray", "zoomingToolTray", "zoomColl");
-		Player.Wait (0.1f);
+		Player.Use ("the zoom tool on the liver", "zoomingToolTray", "zoomingToolTray", "zoomColl", 0.1f);
 		PickGerm ("tweezerToolOnZoom", "germ1Zoom", "GermsTray1");
 		PickGerm ("tweezerToolOnZoom", "germ2Zoom", "GermsTray1");
 		Player.Say ("zoom screen closed: " + !GameObject.Find ("secondScreen"));
@@ -186,54 +176,40 @@ public static class Program
 
 	public static void KnifeOnLiver ()
 	{
-		Player.Say ("the knife on the liver");
-		Player.Drag ("KnifeToolTray", "KnifeToolTray", "LiverColl");
-		Player.Wait (3.5f);
+		Player.Use ("the knife on the liver", "KnifeToolTray", "KnifeToolTray", "LiverColl", 3.5f);
 	}
 
 	public static void Pump ()
 	{
-		Player.Say ("the pump on the liver");
-		Player.Drag ("pumpToolTray", "pump1", "PumpColl");
-		Player.Wait (2.5f);
+		Player.Use ("the pump on the liver", "pumpToolTray", "pump1", "PumpColl", 2.5f);
 	}
 
 	public static void Cream ()
 	{
-		Player.Say ("the cream on the liver");
-		Player.Drag ("creamToolTray", "creamToolMove", "PumpColl");
-		Player.Wait (3.5f);
+		Player.Use ("the cream on the liver", "creamToolTray", "creamToolMove", "PumpColl", 3.5f);
 		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
 	}
 
 	public static void Clip ()
 	{
-		Player.Say ("the clip on the liver");
-		Player.Drag ("ClipToolTray", "ClipToolTray", "ClipColl");
-		Player.Wait (0.5f);
+		Player.Use ("the clip on the liver", "ClipToolTray", "ClipToolTray", "ClipColl", 0.5f);
 	}
 
 	public static void Gripper ()
 	{
-		Player.Say ("the gripper takes the liver to the tray");
-		Player.Drag ("GripperToolTray", "GripperToolTray", "Liver");
-		Player.Wait (1.2f);
+		Player.Use ("the gripper takes the liver to the tray", "GripperToolTray", "GripperToolTray", "Liver", 1.2f);
 		Player.Drag ("GripperToolTray", "GripperToolTray", "LiverTray");
 		Player.Wait (3);
 	}
 
 	public static void NewLiver ()
 	{
-		Player.Say ("the new liver placed");
-		Player.Drag ("LiverWithOutBlood", "LiverWithOutBlood", "LiverWithoutColl");
-		Player.Wait (0.5f);
+		Player.Use ("the new liver placed", "LiverWithOutBlood", "LiverWithOutBlood", "LiverWithoutColl", 0.5f);
 	}
 
 	public static void Blood ()
 	{
-		Player.Say ("the blood bottle on the patient");
-		Player.Drag ("BloodBottleToolTray", "BloodBottleToolTray", "BloodColl");
-		Player.Wait (3.5f);
+		Player.Use ("the blood bottle on the patient", "BloodBottleToolTray", "BloodBottleToolTray", "BloodColl", 3.5f);
 		Player.Say ("Next shown: " + Player.Shown ("NextBtn"));
 	}
 
