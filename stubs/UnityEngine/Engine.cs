@@ -102,11 +102,10 @@ namespace UnityEngine
 		internal static void RequestLoad (object scene) { pendingScene = scene; }
 
 		/// <summary>Runs one frame: Start, Update, due timers and coroutines, LateUpdate, then a requested scene load.</summary>
-		public static void Step (float deltaTime = FrameTime)
+		public static void Step ()
 		{
 			frame++;
-			now += deltaTime;
-			Time.deltaTime = deltaTime;
+			now += FrameTime;
 			List<MonoBehaviour> scripts = Objects ().Where (g => g.activeInHierarchy)
 				.SelectMany (g => g.components.OfType<MonoBehaviour> ()).Where (b => b.awake && b.enabled).ToList ();
 			foreach (MonoBehaviour b in scripts)

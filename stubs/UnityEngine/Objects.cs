@@ -155,8 +155,6 @@ namespace UnityEngine
 
 		public void CancelInvoke (string methodName) { Engine.timers.RemoveAll (t => t.owner == this && t.method == methodName); }
 
-		public void CancelInvoke () { Engine.timers.RemoveAll (t => t.owner == this); }
-
 		/// <summary>Starts the named coroutine, private ones too, running it up to its first yield.</summary>
 		public Coroutine StartCoroutine (string methodName, object value = null)
 		{
@@ -212,8 +210,6 @@ namespace UnityEngine
 			get { return parent ? parent.position + localPosition : localPosition; }
 			set { localPosition = parent ? value - parent.position : value; }
 		}
-
-		public int childCount { get { return children.Count; } }
 
 		public Transform GetChild (int index) { return children [index]; }
 

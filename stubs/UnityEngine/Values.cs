@@ -10,7 +10,6 @@ namespace UnityEngine
 		public float x, y, z;
 
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3 (float x, float y) : this (x, y, 0) { }
 
 		public static Vector3 zero { get { return new Vector3 (0, 0, 0); } }
 
@@ -97,7 +96,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time { get { return (float) Engine.now; } }
-		public static float deltaTime { get; internal set; }
 		public static float fixedDeltaTime = 0.02f;
 	}
 
