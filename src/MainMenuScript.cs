@@ -17,6 +17,10 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
 	void Awake()
 	{
+		// The handlers are static, so they are removed first: a second menu visit must not add them
+		// twice.
+		Chartboost.didCacheInterstitial -= ChartboostAdCached;
+		Chartboost.didFailToLoadInterstitial -= ChartboostAdFailedToLoad;
 		Chartboost.didCacheInterstitial += ChartboostAdCached;
 		Chartboost.didFailToLoadInterstitial += ChartboostAdFailedToLoad;
 	}

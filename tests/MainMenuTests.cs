@@ -68,7 +68,7 @@ public class MainMenuTests
 	}
 
 	[Fact]
-	public void AdSettingsCallInitialisesTenlogixOnce ()
+	public void SecondMenuStartMakesNoSecondSettingsCallNorDoubleFallback ()
 	{
 		Assert.Equal (1, Count ("ad GSS network call"));
 		Assert.Equal (1, Count ("ad TenlogixAds init null"));
@@ -78,6 +78,9 @@ public class MainMenuTests
 		Player.Wait (0.1f);
 		Assert.Equal (0, Application.loadedLevel);
 		Assert.Equal (1, Count ("ad GSS network call"));
+		Engine.Log.Clear ();
+		Player.Wait (1.1f);
+		Assert.Equal (Count ("ad Chartboost cache Default"), Count ("ad Heyzap show default"));
 	}
 
 	[Fact]
