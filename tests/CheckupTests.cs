@@ -45,6 +45,21 @@ public class CheckupTests
 	}
 
 	[Fact]
+	public void LockedThermometerTouchesNothingUntilTheStethoscopeUnlocksIt ()
+	{
+		Player.Drag ("ThermBtn", "ThermTool", "MouthColl");
+		Player.Wait (0.1f);
+		Assert.True (Shown ("sad1"));
+		Assert.Equal (0, Count (Sound (11)));
+		Assert.NotNull (Find ("MouthColl").GetComponent<BoxCollider2D> ());
+		Program.Stethoscope ();
+		Player.Drag ("ThermBtn", "ThermTool", "MouthColl");
+		Player.Wait (0.1f);
+		Assert.False (Shown ("sad1"));
+		Assert.Equal (1, Count (Sound (11)));
+	}
+
+	[Fact]
 	public void BloodPressureShowsChangingReadingsUntilTheToolGoesHome ()
 	{
 		Program.Stethoscope ();

@@ -86,7 +86,11 @@ namespace UnityEngine
 
 	public class Collider2D : Behaviour { }
 
-	public class BoxCollider2D : Collider2D { }
+	public class BoxCollider2D : Collider2D
+	{
+		/// <summary>The box's width and height about the object's position; 100 by 100 suits a UI tool or spot.</summary>
+		public Vector2 size = new Vector2 (100, 100);
+	}
 
 	public static class Application
 	{

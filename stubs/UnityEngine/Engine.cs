@@ -145,14 +145,18 @@ namespace UnityEngine
 
 		/// <summary>
 		/// What the 2D physics would report when a dragged tool reaches a spot: both must be active
-		/// with an enabled collider; each is sent OnTriggerEnter2D with the other's collider.
+		/// with an enabled collider, and their boxes must overlap in world x and y; each is sent
+		/// OnTriggerEnter2D with the other's collider. A tool that did not follow the finger touches nothing.
 		/// </summary>
 		public static void Trigger (GameObject tool, GameObject spot)
 		{
-			Collider2D toolCollider = tool ? tool.GetComponent<Collider2D> () : null;
-			Collider2D spotCollider = spot ? spot.GetComponent<Collider2D> () : null;
+			BoxCollider2D toolCollider = tool ? tool.GetComponent<BoxCollider2D> () : null;
+			BoxCollider2D spotCollider = spot ? spot.GetComponent<BoxCollider2D> () : null;
 			if (!toolCollider || !spotCollider || !toolCollider.enabled || !spotCollider.enabled) return;
 			if (!tool.activeInHierarchy || !spot.activeInHierarchy) return;
+			Vector3 a = tool.transform.position, b = spot.transform.position;
+			if (Math.Abs (a.x - b.x) * 2 >= toolCollider.size.x + spotCollider.size.x) return;
+			if (Math.Abs (a.y - b.y) * 2 >= toolCollider.size.y + spotCollider.size.y) return;
 			spot.SendMessage ("OnTriggerEnter2D", toolCollider);
 			tool.SendMessage ("OnTriggerEnter2D", spotCollider);
 		}
