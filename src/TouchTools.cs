@@ -13,7 +13,7 @@ public class TouchTools : MonoBehaviour
 	/// Set in BeginDrag and read by Drag and EndDrag; it is the object that actually follows the
 	/// finger, which can differ from the RectTransform that received the event (a tray button may
 	/// hand off to a separate tool image). Cleared to null when a tool returns, so a Drag or
-	/// EndDrag without a matching BeginDrag reaches a null object.
+	/// EndDrag without a matching BeginDrag moves nothing.
 	/// </summary>
 	private GameObject imageToMove;
 	private GameObject EmptyBtn;
@@ -197,7 +197,7 @@ public class TouchTools : MonoBehaviour
 				// events from its starting scale to pass 1. The three cuts run strictly in order:
 				// cut2 only grows once cut1 is over 1 and marked complete, and cut3 likewise after
 				// cut2.
-				if(cut1.transform.localScale.y <= 1)
+				if(cut1.transform.localScale.y <= 1 && StaticVariables.cut1Complete==false)
 				{
 					image.localPosition=new Vector3(image.localPosition.x,image.localPosition.y-1,0);
 					cut1.transform.localScale=new Vector3(1,cut1.transform.localScale.y + 0.005f,1);
@@ -216,7 +216,7 @@ public class TouchTools : MonoBehaviour
 					GameObject.Find("HandHint").GetComponent<TweenPosition>().to=new Vector3(309,-251,0);
 					GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled=true;
 				}
-				else if(cut2.transform.localScale.y <= 1)
+				else if(cut2.transform.localScale.y <= 1 && StaticVariables.cut2Complete==false)
 				{
 					// Cut 2 runs diagonally, so the knife steps 0.7 right and 0.7 down per event,
 					// and cut 3 steps 0.7 left and 0.7 down.
@@ -259,7 +259,7 @@ public class TouchTools : MonoBehaviour
 				}
 			}
 		}
-		else if(image.name=="pluckingToolTray" && image.gameObject.tag != "NotMove")
+		else if(image.name=="pluckingToolTray" && image.gameObject.tag != "NotMove" && imageToMove != null)
 		{
 			
 			// These checks are separate ifs rather than else-ifs, but imageToMove has only one
@@ -312,13 +312,15 @@ public class TouchTools : MonoBehaviour
 				imageToMove.transform.position = Camera.main.ScreenToWorldPoint(new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 10.0f));
 			}
 		}
-		else if(touchEnable == true && image.gameObject.tag != "NotMove" && image.name!="injhandle")
+		else if(touchEnable == true && image.gameObject.tag != "NotMove" && image.name!="injhandle" && imageToMove != null)
 		{
 			imageToMove.transform.position = Camera.main.ScreenToWorldPoint(new Vector3 (Input.mousePosition.x, Input.mousePosition.y, 10.0f));
 		}
 		
-		else if(StaticVariables.injectionCollideToHand==true && image.name=="injhandle" && StaticVariables.injectionInject==false)
+		else if(StaticVariables.injectionCollideToHand==true && image.name=="injhandle" && StaticVariables.injectionInject==false && image.gameObject.tag != "NotMove")
 		{
+			// The plunger is pushed once: later drag events leave it to InjToolBack.
+			image.tag = "NotMove";
 			iTween.MoveTo(image.transform.gameObject,iTween.Hash("y",3,"time",2,"islocal",true,"delay",0.1));
 			
 			iTween.ScaleTo(GameObject.Find("filling"),iTween.Hash("y",0,"time",1));
@@ -341,7 +343,7 @@ public class TouchTools : MonoBehaviour
 	{
 		// Tools released here tween back to fixed local positions. The first four also lock touch
 		// for the 1 second wait in ToolMoveBack, which matches their 1 second tween.
-		if(touchEnable==true && image.gameObject.tag != "NotMove" )
+		if(touchEnable==true && image.gameObject.tag != "NotMove" && imageToMove != null)
 		{
 			if(image.name=="SthethoscopeBtn"){
 				iTween.MoveTo(imageToMove,iTween.Hash("position",new Vector3(-235f,99f,0f),"time",1,"islocal",true,"delay",0.1));
@@ -520,9 +522,9 @@ public class TouchTools : MonoBehaviour
 	}
 	IEnumerator ToolBackSecondScreen(GameObject gobject)
 	{
-		// The plucking tools tween back for 1 second but are hidden after 0.5 seconds, and touch
-		// is re-enabled halfway through the return.
-		yield return new WaitForSeconds(0.5f);
+		// Waits for the plucking tool's 1.1 second return (0.1 delay and 1 second tween) before
+		// hiding it and re-enabling touch, so the tray never hands out a tool still flying back.
+		yield return new WaitForSeconds(1.1f);
 		touchEnable=true;
 		
 		gobject.GetComponent<Image>().enabled=false;

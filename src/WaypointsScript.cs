@@ -33,7 +33,7 @@ public class WaypointsScript : MonoBehaviour {
             if (Vector3.Distance(waypoints[waypointID].transform.position, transform.position) > 1)
             {
                 // Moves along local up only, so the object must already face the current waypoint.
-                gameObject.transform.Translate(0, speed * Time.fixedDeltaTime, 0);
+                gameObject.transform.Translate(0, speed * Time.deltaTime, 0);
             }
             else
             {

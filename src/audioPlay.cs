@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class audioPlay : MonoBehaviour
 {
@@ -32,11 +33,16 @@ public class audioPlay : MonoBehaviour
 
 	public void audioClipSound(int no,float delay)
 	{
-		// Only one pending sound is kept: a second call before the delay ends overwrites this, and
-		// both Invokes then play the later clip.
+		// Each call waits with its own number, so a second call before the delay ends still plays
+		// both clips.
+		StartCoroutine (audioplaysoundAfter (no, delay));
+	}
+
+	IEnumerator audioplaysoundAfter(int no,float delay)
+	{
+		yield return new WaitForSeconds (delay);
 		number = no;
-		// Invoke finds the method by name, so renaming audioplaysound silently stops playback.
-		Invoke ("audioplaysound", delay);
+		audioplaysound ();
 	}
 
 	public void audioplaysound()

@@ -664,10 +664,9 @@ public class collisionDetect : MonoBehaviour
                 }
 
             }
-            // tweezer2Use is checked first and is never cleared. Once germ2 has been picked, every
-            // later tray drop re-throws germ2 even if germ1 is the one held. The same holds for
-            // tweezer2Zoom below.
-            if (StaticVariables.tweezer2Use == true)
+            // tweezer2Use is never cleared, so germ2 is thrown only while it is the one held: a held
+            // germ's image stays hidden until it is thrown. The same holds for tweezer2Zoom below.
+            if (StaticVariables.tweezer2Use == true && GameObject.Find("germ2").GetComponent<Image>().enabled == false)
             {
                 GameObject.Find("germ2").transform.localPosition = new Vector3(-36f, -335f, 0f);
                 GameObject.Find("germ2").GetComponent<Image>().enabled = true;
@@ -710,7 +709,7 @@ public class collisionDetect : MonoBehaviour
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(69f, 127f, 0f);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = true;
             }
-            if (StaticVariables.tweezer2Zoom == true)
+            if (StaticVariables.tweezer2Zoom == true && GameObject.Find("germ2Zoom").GetComponent<Image>().enabled == false)
             {
                 GameObject.Find("germ2Zoom").transform.localPosition = new Vector3(-36f, -335f, 0f);
                 GameObject.Find("germ2Zoom").GetComponent<Image>().enabled = true;

@@ -90,6 +90,7 @@ public class CheckupTests
 		Player.Drag ("InjBtn", "InjTool", "handColl");
 		Player.Wait (1);
 		Player.Drag ("injhandle");
+		Player.Stroke ("injhandle", 5, 1);
 		Player.Wait (1.1f);
 		Assert.Equal (0, Find ("filling").transform.localScale.y, 3);
 		Assert.Equal (1, Count (Sound (2)));

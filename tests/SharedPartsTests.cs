@@ -49,6 +49,8 @@ public class SharedPartsTests
 			walker.waypoints = new[] { first.transform, second.transform };
 			walker.speed = 50;
 		});
+		// The physics runs at 20 steps a second and the frames at 50: a frame moves speed times the frame's time.
+		Time.fixedDeltaTime = 0.05f;
 		Engine.Step ();
 		Assert.Equal (-1, walker.transform.position.x, 3);
 		Assert.Equal (0, walker.transform.position.y, 3);
@@ -62,6 +64,7 @@ public class SharedPartsTests
 		Engine.Step ();
 		Assert.Equal (-3, walker.transform.position.x, 3);
 		Assert.Equal (0, walker.waypointID);
+		Time.fixedDeltaTime = 0.02f;
 	}
 
 	[Fact]

@@ -69,6 +69,25 @@ public class SurgeryTests
 		Assert.Equal (new Vector3 (60, -454, 0), Position ("pluckingTool3"));
 	}
 
+	[Fact]
+	public void PluckingToolLetGoElsewhereFliesHomeAndARegrabDuringItsReturnMovesNothing ()
+	{
+		Load (3);
+		Program.Cuts ();
+		TouchTools touch = Player.Script<TouchTools> ();
+		RectTransform tray = Find ("pluckingToolTray").GetComponent<RectTransform> ();
+		Player.Drag ("pluckingToolTray");
+		Player.Wait (0.3f);
+		touch.BeginDrag (tray);
+		Player.Wait (1);
+		touch.Drag (tray);
+		touch.EndDrag (tray);
+		Assert.Equal (new Vector3 (-236, 332, 0), Position ("pluckingTool1"));
+		Assert.False (Shown ("pluckingTool1"));
+		Player.Drag ("pluckingToolTray", "pluckingTool1", "pluckingColl1");
+		Assert.True (StaticVariables.pluckingTool1Attach);
+	}
+
 	[Theory]
 	[InlineData (0, "zoomingToolTray")]
 	[InlineData (1, "ClipToolTray")]

@@ -96,6 +96,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time { get { return (float) Engine.now; } }
+		public static float deltaTime { get { return Engine.FrameTime; } }
 		public static float fixedDeltaTime = 0.02f;
 	}
 
