@@ -18,12 +18,12 @@ public class LevelSelectScript : MonoBehaviour {
 	public int randomDisease;
 	public int	randomCharacter;
 
- audioPlay MSState;
+ audioPlay soundPlayer;
 
 	bool characterTouchEnable = true;
 	// Use this for initialization
 	void Start () {
-	MSState = GameObject.Find ("ClipSound").GetComponent<audioPlay> ();
+	soundPlayer = GameObject.Find ("ClipSound").GetComponent<audioPlay> ();
 
 		iTween.MoveTo(Character [0].gameObject,iTween.Hash("x",-147, "time",1,"islocal",true,"delay",1f));
 		GameObject.Find ("GoButton").GetComponent<Image> ().enabled = true;
@@ -38,7 +38,7 @@ public class LevelSelectScript : MonoBehaviour {
 
 	public void SelectLevel()
 	{
-		MSState.audioClipSound (13, 0);
+		soundPlayer.audioClipSound (13, 0);
 
 		print ("Character"+StaticVariables.CharacterNo);
 
@@ -51,7 +51,7 @@ public class LevelSelectScript : MonoBehaviour {
 	public void SelectCharacter (int num)
 	{
 
-		MSState.audioClipSound (13, 0);
+		soundPlayer.audioClipSound (13, 0);
 		GameObject.Find ("GoButton").GetComponent<Image> ().enabled = true;
 		// Touches are ignored until characterAnim re-enables them one second later, matching the
 		// one-second slide.
@@ -99,7 +99,7 @@ public class LevelSelectScript : MonoBehaviour {
 
 	public void HomeBtn()
 	{
-		MSState.audioClipSound (13, 0);
+		soundPlayer.audioClipSound (13, 0);
 		// Removes these objects by name before loading scene 0, so they do not carry over into it.
 		Destroy (GameObject.Find ("BackgroundSound"));
 		Destroy (GameObject.Find ("Chartboost"));

@@ -13,7 +13,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
 	public GameObject character;
 
- audioPlay MSState;
+ audioPlay soundPlayer;
 
 	void Awake()
 	{
@@ -31,7 +31,7 @@ public class MainMenuScript : GSSNetworkHandlerDelegate
 
 		initializeSDK ();
 
-		MSState = GameObject.Find ("ClipSound").GetComponent<audioPlay> ();
+		soundPlayer = GameObject.Find ("ClipSound").GetComponent<audioPlay> ();
 
 		InvokeRepeating ("ToggleEyes", 1f, 1f);
 callAds ();
@@ -84,7 +84,7 @@ callAds ();
 	public void playButtonClick()
 	{ 
 
-		MSState.audioClipSound (13, 0);
+		soundPlayer.audioClipSound (13, 0);
 		Application.LoadLevel("LevelSelection");
 	}
 
@@ -95,7 +95,7 @@ callAds ();
 
 	public void MoreApps()
 	{
-		MSState.audioClipSound (13, 0);
+		soundPlayer.audioClipSound (13, 0);
 		Application.OpenURL(AdNetworkID_Android.MORE_APPS_URL);
 
 
@@ -103,7 +103,7 @@ callAds ();
 
 	public void RateApp()
 	{
-		MSState.audioClipSound (13, 0);
+		soundPlayer.audioClipSound (13, 0);
 		Application.OpenURL(AdNetworkID_Android.RateApp_URL);
 
 	}

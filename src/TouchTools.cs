@@ -30,7 +30,7 @@ public class TouchTools : MonoBehaviour
 	/// flying back.
 	/// </summary>
 	private bool touchEnable=true;
-	private audioPlay MSState;
+	private audioPlay soundPlayer;
 	
 	void Start ()
 	{
@@ -39,7 +39,7 @@ public class TouchTools : MonoBehaviour
 		cut2=GameObject.Find("cut2");
 		cut3=GameObject.Find("cut3");
 		LiverCut=GameObject.Find("liverCut");
-		MSState=GameObject.Find("ClipSound").GetComponent<audioPlay>();
+		soundPlayer=GameObject.Find("ClipSound").GetComponent<audioPlay>();
 	}
 	void Update ()
 	{}
@@ -328,7 +328,7 @@ public class TouchTools : MonoBehaviour
 			
 			GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled=false;
 			GameObject.Find("HandHint").GetComponent<Image>().enabled=false;
-			MSState.audioClipSound(2,0);
+			soundPlayer.audioClipSound(2,0);
 			StartCoroutine("InjToolBack", GameObject.Find("InjTool"));
 		}
 		// This is stored after every drag event, so the knife's "moving down" test compares only
@@ -535,14 +535,14 @@ public class TouchTools : MonoBehaviour
 	//Back to main
 	public void HomeBtn()
 	{
-		MSState.audioClipSound(13,0);
+		soundPlayer.audioClipSound(13,0);
 		StaticVariables.resetAllVariables();
 		Application.LoadLevel(1);
 	}
 	
 	public void NextButton()
 	{
-		MSState.audioClipSound(13,0);
+		soundPlayer.audioClipSound(13,0);
 		// Only CharacterNo 0 and 1 lead to a scene. Any other value plays the sound but loads
 		// nothing.
 		if(StaticVariables.CharacterNo==0)
@@ -556,7 +556,7 @@ public class TouchTools : MonoBehaviour
 	}
 	public void NextButton2()
 	{
-		MSState.audioClipSound(13,0);
+		soundPlayer.audioClipSound(13,0);
 		Application.LoadLevel(5);
 	}
 	public void ShirtOffFunction()

@@ -29,13 +29,13 @@ public class collisionDetect : MonoBehaviour
    /// Sound player looked up once in Start. Every branch indexes clips by number, so reordering the
    /// clip list on the ClipSound object changes which sound each step plays.
    /// </summary>
-   audioPlay MSState;
+   audioPlay soundPlayer;
     // Use this for initialization
     void Start()
     {
         // Find throws nothing here but returns null if "ClipSound" is absent. Every later
         // audioClipSound call would then throw a NullReferenceException.
-        MSState = GameObject.Find("ClipSound").GetComponent<audioPlay>();
+        soundPlayer = GameObject.Find("ClipSound").GetComponent<audioPlay>();
     }
 
     // Update is called once per frame
@@ -61,7 +61,7 @@ public class collisionDetect : MonoBehaviour
             // the tag to "Untagged", which is how each step unlocks the next tool.
             GameObject.Find("SthethoscopeBtn").tag = "NotMove";
             StaticVariables.SthetoscopeUSe = true;
-            MSState.audioClipSound(0, 0);
+            soundPlayer.audioClipSound(0, 0);
             // Snaps the stethoscope onto the heart so the touch looks exact wherever the drop
             // landed.
             collisionObject.transform.localPosition = new Vector3(-52f, 80f, 0f);
@@ -77,7 +77,7 @@ public class collisionDetect : MonoBehaviour
         else if (collisionObject.name == "ThermTool" && gameObject.name == "MouthColl" && iTween.Count(collisionObject.gameObject) <= 0)
         {
             print("ThermColl");
-            MSState.audioClipSound(11, 0);
+            soundPlayer.audioClipSound(11, 0);
             // Only 0 and anything else are told apart here. Any CharacterNo other than 0 uses
             // "sad2".
             if (StaticVariables.CharacterNo == 0)
@@ -105,7 +105,7 @@ public class collisionDetect : MonoBehaviour
         {
             print("Bp");
             GameObject.Find("BpBtn").tag = "NotMove";
-            MSState.audioClipSound(1, 0);
+            soundPlayer.audioClipSound(1, 0);
             collisionObject.transform.localPosition = new Vector3(16f, 14f, 0f);
             // Shows the two reading texts. BpRandomShow refreshes them every 0.1 s until
             // BpToolBack sets BpToolMoveBack.
@@ -145,7 +145,7 @@ public class collisionDetect : MonoBehaviour
             collisionObject.tag = "NotMove";
             collisionObject.transform.localPosition = new Vector3(316f, 151f, 0f);
             collisionObject.GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(3, 0);
+            soundPlayer.audioClipSound(3, 0);
             collisionObject.GetComponent<TweenScale>().enabled = false;
             // Shows the next-step button. This step finishes as soon as the light reaches the
             // patient, with no delay or return animation.
@@ -159,7 +159,7 @@ public class collisionDetect : MonoBehaviour
         {
             collisionObject.tag = "NotMove";
             StaticVariables.Stitch1Cut1Treat = true;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             // Each stitch collider is destroyed once used, so the same stitch cannot be treated
             // twice.
             Destroy(gameObject.GetComponent<BoxCollider2D>());
@@ -188,7 +188,7 @@ public class collisionDetect : MonoBehaviour
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             gameObject.GetComponent<Image>().enabled = true;
             GameObject.Find("Stitch1Cut1").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             // From here on, the snap position (-177, 414) differs from the tween's from. The
             // stroke begins by jumping to from, so the snap only matters for the first frame.
@@ -204,7 +204,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             GameObject.Find("Stitch2Cut1").GetComponent<Image>().enabled = false;
             StaticVariables.Stitch3Cut1Treat = true;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(-177f, 250f, 0f);
@@ -217,7 +217,7 @@ public class collisionDetect : MonoBehaviour
         {
             collisionObject.tag = "NotMove";
             GameObject.Find("Stitch3Cut1").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch4Cut1Treat = true;
             Destroy(gameObject.GetComponent<BoxCollider2D>());
@@ -235,7 +235,7 @@ public class collisionDetect : MonoBehaviour
             collisionObject.tag = "NotMove";
             gameObject.GetComponent<Image>().enabled = true;
             gameObject.transform.parent.GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             StaticVariables.Stitch1Cut2Treat = true;
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
@@ -252,7 +252,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch2Cut2Treat = true;
             GameObject.Find("Stitch1Cut2").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(25f, -75f, 0f);
@@ -268,7 +268,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch3Cut2Treat = true;
             GameObject.Find("Stitch2Cut2").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(-42f, 5f, 0f);
@@ -284,7 +284,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch4Cut2Treat = true;
             GameObject.Find("Stitch3Cut2").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(-90f, 67f, 0f);
@@ -301,7 +301,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch1Cut3Treat = true;
             gameObject.transform.parent.GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(-366f, -131f, 0f);
@@ -317,7 +317,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch2Cut3Treat = true;
             GameObject.Find("Stitch1Cut3").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(-307f, -54f, 0f);
@@ -333,7 +333,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch3Cut3Treat = true;
             GameObject.Find("Stitch2Cut3").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.localPosition = new Vector3(-177f, 414f, 0f);
             collisionObject.GetComponent<TweenPosition>().from = new Vector3(-276f, 13f, 0f);
@@ -349,7 +349,7 @@ public class collisionDetect : MonoBehaviour
             gameObject.GetComponent<Image>().enabled = true;
             StaticVariables.Stitch4Cut3Treat = true;
             GameObject.Find("Stitch3Cut3").GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(9, 0);
+            soundPlayer.audioClipSound(9, 0);
             // The last stitch re-shows the hand hint and hides the circle. OnAnimStitcherFinished
             // then turns the hand toward the bandage tray and unlocks that tray.
             GameObject.Find("HandHint").GetComponent<Image>().enabled = true;
@@ -374,7 +374,7 @@ public class collisionDetect : MonoBehaviour
             GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(142f, 81f, 0f);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(335f, -139f, 0f);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = true;
-            MSState.audioClipSound(10, 0);
+            soundPlayer.audioClipSound(10, 0);
             // bandage1 uses the TweenPosition already on the tray from the scene. Later steps add
             // a new one, because OnAnimbandageFinished destroys it after each wrap.
             collisionObject.GetComponent<TweenPosition>().enabled = true;
@@ -389,7 +389,7 @@ public class collisionDetect : MonoBehaviour
             collisionObject.tag = "NotMove";
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             StaticVariables.bandage2Done = true;
-            MSState.audioClipSound(10, 0);
+            soundPlayer.audioClipSound(10, 0);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
             GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(40f,45f, 0f);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(-203f,-225f, 0f);
@@ -411,7 +411,7 @@ public class collisionDetect : MonoBehaviour
                 collisionObject.tag = "NotMove";
                 Destroy(gameObject.GetComponent<BoxCollider2D>());
                 StaticVariables.bandage3Done = true;
-                MSState.audioClipSound(10, 0);
+                soundPlayer.audioClipSound(10, 0);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-366f,379f, 0f);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(297f,379f, 0f);
@@ -432,7 +432,7 @@ public class collisionDetect : MonoBehaviour
             collisionObject.tag = "NotMove";
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             StaticVariables.bandage4Done = true;
-            MSState.audioClipSound(10, 0);
+            soundPlayer.audioClipSound(10, 0);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
             GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-366f,226f, 0f);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(297f,226f, 0f);
@@ -451,7 +451,7 @@ public class collisionDetect : MonoBehaviour
                 collisionObject.tag = "NotMove";
                 Destroy(gameObject.GetComponent<BoxCollider2D>());
                 StaticVariables.bandage5Done = true;
-                MSState.audioClipSound(10, 0);
+                soundPlayer.audioClipSound(10, 0);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-366f,31f, 0f);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(297f,31f, 0f);
@@ -471,7 +471,7 @@ public class collisionDetect : MonoBehaviour
                 collisionObject.tag = "NotMove";
                 Destroy(gameObject.GetComponent<BoxCollider2D>());
                 StaticVariables.bandage6Done = true;
-                MSState.audioClipSound(10, 0);
+                soundPlayer.audioClipSound(10, 0);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(-366f,-136f, 0f);
                 GameObject.Find("HandHint").GetComponent<TweenPosition>().to = new Vector3(297f,-136f, 0f);
@@ -494,7 +494,7 @@ public class collisionDetect : MonoBehaviour
                 // The last bandage hides the hand hint. OnAnimbandageFinished sees bandage7Done
                 // and loads the next scene.
                 GameObject.Find("HandHint").GetComponent<Image>().enabled = false;
-                MSState.audioClipSound(10, 0);
+                soundPlayer.audioClipSound(10, 0);
                 collisionObject.GetComponent<BoxCollider2D>().enabled = false;
                 collisionObject.transform.gameObject.AddComponent<TweenPosition>();
                 collisionObject.GetComponent<TweenPosition>().from = new Vector3(-268f, -115f, 0f);
@@ -511,7 +511,7 @@ public class collisionDetect : MonoBehaviour
             // Sibling index sets draw order in the UI hierarchy. Index 6 puts tool1 below tools 2
             // and 3, which PluckingToolUntagged later set to 7 and 8.
             GameObject.Find("pluckingTool1").transform.SetSiblingIndex(6);
-            MSState.audioClipSound(4, 0);
+            soundPlayer.audioClipSound(4, 0);
             collisionObject.transform.localPosition = new Vector3(-105f, -1f, 0f);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             // Both the spot's and the tool's colliders are destroyed, so an attached clamp never
@@ -529,7 +529,7 @@ public class collisionDetect : MonoBehaviour
         {
             GameObject.Find("pluckingToolTray").tag = "NotMove";
             StaticVariables.pluckingTool2Attach = true;
-            MSState.audioClipSound(4, 0);
+            soundPlayer.audioClipSound(4, 0);
             collisionObject.transform.localPosition = new Vector3(259f,-16f,0f);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
@@ -542,7 +542,7 @@ public class collisionDetect : MonoBehaviour
         {
             GameObject.Find("pluckingToolTray").tag = "NotMove";
             StaticVariables.pluckingTool3Attach = true;
-            MSState.audioClipSound(4, 0);
+            soundPlayer.audioClipSound(4, 0);
             collisionObject.transform.localPosition = new Vector3(60f,-335f,0f);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
@@ -565,7 +565,7 @@ public class collisionDetect : MonoBehaviour
             GetComponent<Image>().enabled = false;
             transform.GetChild(0).GetComponent<Image>().enabled = false;
             StaticVariables.bugPick = true;
-            MSState.audioClipSound(5, 0);
+            soundPlayer.audioClipSound(5, 0);
             // tweezer1Use and tweezer2Use record which germ was picked. The GermsTray branch uses
             // them to choose which germ to throw away.
             StaticVariables.tweezer1Use = true;
@@ -585,7 +585,7 @@ public class collisionDetect : MonoBehaviour
             GetComponent<Image>().enabled = false;
             transform.GetChild(0).GetComponent<Image>().enabled = false;
             StaticVariables.bugPick = true;
-            MSState.audioClipSound(5, 0);
+            soundPlayer.audioClipSound(5, 0);
             StaticVariables.tweezer2Use = true;
             collisionObject.GetComponent<Image>().enabled = false;
             collisionObject.transform.GetChild(0).GetComponent<Image>().enabled = true;
@@ -601,7 +601,7 @@ public class collisionDetect : MonoBehaviour
             GetComponent<insectAnim>().stopAnim = true;
             GetComponent<Image>().enabled = false;
             transform.GetChild(0).GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(5, 0);
+            soundPlayer.audioClipSound(5, 0);
             GetComponent<Image>().enabled = false;
             StaticVariables.tweezer1Zoom = true;
             collisionObject.GetComponent<Image>().enabled = false;
@@ -619,7 +619,7 @@ public class collisionDetect : MonoBehaviour
             GetComponent<Image>().enabled = false;
             
             transform.GetChild(0).GetComponent<Image>().enabled = false;
-            MSState.audioClipSound(5, 0);
+            soundPlayer.audioClipSound(5, 0);
             GetComponent<Image>().enabled = false;
             StaticVariables.tweezer2Zoom = true;
             collisionObject.GetComponent<Image>().enabled = false;
@@ -740,7 +740,7 @@ public class collisionDetect : MonoBehaviour
             if (StaticVariables.CharacterNo == 0)
             {
 
-                MSState.audioClipSound(12, 0);
+                soundPlayer.audioClipSound(12, 0);
                 collisionObject.transform.localPosition = new Vector3(-70f, 59f, 0f);
                 // A 3 s cut stroke. KnifePosition is invoked at 3.2 s so the knife is reset only
                 // after this tween ends.
@@ -762,7 +762,7 @@ public class collisionDetect : MonoBehaviour
         {
             GameObject.Find("pumpToolTray").tag = "NotMove";
             collisionObject.transform.localPosition = new Vector3(181f, -124f, 0f);
-            MSState.audioClipSound(6, 0);
+            soundPlayer.audioClipSound(6, 0);
             // PumpColl keeps its collider after the pump. The cream step that follows is triggered
             // on that same collider.
             StartCoroutine("PumpAnimRun", collisionObject.gameObject);
@@ -770,7 +770,7 @@ public class collisionDetect : MonoBehaviour
         else if (collisionObject.name == "creamToolMove" && gameObject.name == "PumpColl" && iTween.Count(collisionObject.gameObject) <= 0)
         {
             GameObject.Find("creamToolTray").tag = "NotMove";
-            MSState.audioClipSound(7, 0);
+            soundPlayer.audioClipSound(7, 0);
             collisionObject.transform.localPosition = new Vector3(-68f, -5f, 0f);
             // Removing PumpColl here ends both the pump and cream steps.
             Destroy(gameObject.GetComponent<BoxCollider2D>());
@@ -844,7 +844,7 @@ public class collisionDetect : MonoBehaviour
             else if (collisionObject.name == "BloodBottleToolTray" && gameObject.name == "BloodColl" && iTween.Count(collisionObject.gameObject) <= 0)
             {
                 collisionObject.tag = "NotMove";
-                MSState.audioClipSound(8, 1.5f);
+                soundPlayer.audioClipSound(8, 1.5f);
                 // The anchors are pinned to the top-right corner before setting anchoredPosition,
                 // so (-91, -259) is measured from that corner whatever the screen size.
                 collisionObject.GetComponent<RectTransform>().anchorMin = new Vector2(1, 1);
