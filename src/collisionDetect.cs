@@ -1018,7 +1018,7 @@ IEnumerator OnAnimStitcherFinished(GameObject gobject)
         {
             gobject.tag="NotMove";
             GameObject.Find("bandageTray").tag = "Untagged";
-            GameObject.Find("HandHint").transform.localRotation = Quaternion.Euler(0f, 0f, 166f);;
+            GameObject.Find("HandHint").transform.localRotation = Quaternion.Euler(0f, 0f, 166f);
             GameObject.Find("HandHint").GetComponent<TweenPosition>().duration =1;
             GameObject.Find("HandHint").GetComponent<TweenPosition>().enabled = false;
             GameObject.Find("HandHint").GetComponent<TweenPosition>().from = new Vector3(127f,396f, 0f);
